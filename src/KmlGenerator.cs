@@ -163,7 +163,7 @@ namespace trk2kml
 					}
 				} else if( arraystr[0] == "W" ) {
 					//WP名,緯度[S/N],経度[E/W],DATE[dd-MMM-yy] ,TIME[hh:mm:ss],高度（上下関係なく+となる）,ICON(Symbol),コメント
-					string date = arraystr[1];
+					string date = arraystr[4];
 					string latitude = arraystr[2];
 					latitude = latitude.Replace( 'S', '-' );
 					latitude = latitude.Replace( 'N', ' ' );
@@ -178,7 +178,7 @@ namespace trk2kml
 					XmlElement placeElement = doc.CreateElement( "Placemark" );
 					AppendData( doc, placeElement, "name", name );
 					AppendData( doc, placeElement, "description", date );
-					AppendData( doc, placeElement, "vivibility", "1" );
+					AppendData( doc, placeElement, "visibility", "1" );
 					XmlElement pointElement = doc.CreateElement( "Point" );
 					AppendData( doc, pointElement, "extrude", "1" );
 					AppendData( doc, pointElement, "altitudeMode", nAltitudeMode == 0 ? "clampedToGround" : "absolute" );
