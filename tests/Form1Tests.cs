@@ -35,8 +35,12 @@ namespace trk2kml.Tests {
             Directory.CreateDirectory(dir);
         }
 
+        static FieldInfo FieldOf(string name) {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
         static T Field<T>(Form1 form, string name) {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)FieldOf(name).GetValue(form);
         }
 
         static string Status(Form1 form) {
@@ -87,7 +91,7 @@ namespace trk2kml.Tests {
         [Fact]
         public void KmlHoldsTrackAndWaypointFolders() {
             Form1 form = Ready("out.kml");
-            typeof(Form1).GetField("line_color", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Color.Blue);
+            FieldOf("line_color").SetValue(form, Color.Blue);
             Field<TrackBar>(form, "trackBar_opacity").Value = 50;
             Field<TrackBar>(form, "trackBar_lineweight").Value = 3;
             Field<ComboBox>(form, "comboBox_altitudeMode").SelectedIndex = 1;
@@ -141,7 +145,7 @@ namespace trk2kml.Tests {
         [Fact]
         public void ConversionSavesChoicesForNextStart() {
             Form1 form = Ready("out.kml");
-            typeof(Form1).GetField("line_color", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Color.Green);
+            FieldOf("line_color").SetValue(form, Color.Green);
             Field<RadioButton>(form, "radioButton_linepattern2").Checked = true;
             Field<TrackBar>(form, "trackBar_lineweight").Value = 5;
             Field<TrackBar>(form, "trackBar_opacity").Value = 40;
