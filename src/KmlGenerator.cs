@@ -170,10 +170,10 @@ namespace trk2kml
 					string longitude = arraystr[3];
 					longitude = longitude.Replace( 'W', '-' );
 					longitude = longitude.Replace( 'E', ' ' );
-					// Field 6 holds the altitude and field 7 the name; a record with fewer than
-					// eight fields throws here.
+					// Field 6 holds the altitude and field 1 the name; a record with fewer than
+					// seven fields throws here.
 					string sAltitude = arraystr[6];
-					string name = arraystr[7];
+					string name = arraystr[1];
 					
 					XmlElement placeElement = doc.CreateElement( "Placemark" );
 					AppendData( doc, placeElement, "name", name );
@@ -218,9 +218,10 @@ namespace trk2kml
 			
 			//出来たKMLファイルをKMZに圧縮
 			ICSharpCode.SharpZipLib.Zip.FastZip fz = new ICSharpCode.SharpZipLib.Zip.FastZip();
-			// The last argument is a file filter matched against the name, selecting only the
-			// temporary KML; recursion is off so subfolders of the temp folder are ignored.
-			fz.CreateZip( dstFile, System.IO.Path.GetTempPath(), false, System.IO.Path.GetFileName( srcKmlFile ) );  
+			// The last argument is a regular expression matched against each full path, so the name is
+			// escaped and anchored after the last separator, selecting only the temporary KML;
+			// recursion is off so subfolders of the temp folder are ignored.
+			fz.CreateZip( dstFile, System.IO.Path.GetTempPath(), false, System.Text.RegularExpressions.Regex.Escape( Path.DirectorySeparatorChar + System.IO.Path.GetFileName( srcKmlFile ) ) + "$" );  
 			//テンポラリーファイル消す
 			File.Delete( srcKmlFile );
 			return ret;

@@ -109,7 +109,7 @@ namespace trk2kml.Tests {
             Assert.Equal("-151.2093000,-33.8688000,00010", segments[1].Descendants(Kml + "coordinates").Single().Value.Trim());
 
             XElement point = folders[1].Element(Kml + "Placemark");
-            Assert.Equal("Tokyo", point.Element(Kml + "name").Value);
+            Assert.Equal("001", point.Element(Kml + "name").Value);
             Assert.Equal("05-Mar-07", point.Element(Kml + "description").Value);
             Assert.Equal("1", point.Element(Kml + "visibility").Value);
             Assert.Equal(" 139.7671000, 35.6812000,00040", point.Descendants(Kml + "coordinates").Single().Value);
