@@ -34,7 +34,7 @@ namespace trk2kml
 
 			string str_line = "";
 			string coordinates = "";
-			bool isSavedFile = false;
+			bool isSegmentOpen = false;
 			
 			char[] delim = { ' ' };
 			
@@ -46,12 +46,12 @@ namespace trk2kml
 					// With nLinePattern 0 each blank line ends the current segment as its own
 					// Placemark; with any other value segments keep appending to one LineString
 					// until the end of the file.
-					if( isSavedFile && nLinePattern == 0 ) {
+					if( isSegmentOpen && nLinePattern == 0 ) {
 						AppendData( doc, lineProperty, "coordinates", coordinates );
 						placeElement.AppendChild( lineProperty );
 						folderElement.AppendChild( placeElement );
 						coordinates = "";
-						isSavedFile = false;
+						isSegmentOpen = false;
 					}
 					continue;
 				}
@@ -65,7 +65,7 @@ namespace trk2kml
 					} else if( arraystr[1] == "LATITUDE" && arraystr[2] == "LONGITUDE" ) { //ヘッダー3レコード
 						//nop
 					} else {
-						if( !isSavedFile ) { //開始
+						if( !isSegmentOpen ) { //開始
 							placeElement = doc.CreateElement( "Placemark" );
 							if( nLinePattern == 0 ) {
 								// Text after the "H " prefix becomes the segment name; in
@@ -91,14 +91,14 @@ namespace trk2kml
 							// altitude from the log.
 							AppendData( doc, lineProperty, "altitudeMode", nAltitudeMode == 0 ? "clampedToGround" : "absolute" );
 							coordinates = "";
-							isSavedFile = true;
+							isSegmentOpen = true;
 							// The line after a segment header is read and dropped before any T
 							// records are taken.
 							str_line = sr.ReadLine();
 						}
 					}
 				} else if( arraystr[0] == "T" ) { //トラックレコード
-					if( isSavedFile ) {
+					if( isSegmentOpen ) {
 						string latitude = arraystr[1];
 						// Hemisphere letters become signs: S and W turn to a minus, N and E to a
 						// space, so the number keeps its place in the coordinate text.
@@ -123,12 +123,12 @@ namespace trk2kml
 			}
 			// A segment still open at end of file is closed here, since no trailing blank line may
 			// follow it.
-			if( isSavedFile ) {
+			if( isSegmentOpen ) {
 				AppendData( doc, lineProperty, "coordinates", coordinates );
 				placeElement.AppendChild( lineProperty );
 				folderElement.AppendChild( placeElement );
 				coordinates = "";
-				isSavedFile = false;
+				isSegmentOpen = false;
 			}
 			AppendData( doc, folderElement, "name", "track log" );
 			// If no T record was read, the range shows the starting sentinels, 9999-12-31 and
@@ -142,7 +142,7 @@ namespace trk2kml
 		private static int CreateWayPoints( XmlDocument doc, XmlElement element, string srcwptFile, int nAltitudeMode ) 
 		{
 			StreamReader sr = new StreamReader( srcwptFile, Encoding.Default );
-			int nPointtCnt = 0;
+			int nPointCnt = 0;
 			XmlElement folderElement = doc.CreateElement( "Folder" );
 			
 			char[] delim = { ' ' };
@@ -185,12 +185,12 @@ namespace trk2kml
 					AppendData( doc, pointElement, "coordinates", longitude + "," + latitude + "," + sAltitude );
 					placeElement.AppendChild( pointElement );
 					folderElement.AppendChild( placeElement );
-					nPointtCnt++;
+					nPointCnt++;
 				}
 			}
 			sr.Close();
 			AppendData( doc, folderElement, "name", "waypoints" );
-			AppendData( doc, folderElement, "description", string.Format("ウェイポイント数：{0}箇所", nPointtCnt ) );
+			AppendData( doc, folderElement, "description", string.Format("ウェイポイント数：{0}箇所", nPointCnt ) );
 			element.AppendChild( folderElement );
 			return 0;
 		}
