@@ -34,7 +34,7 @@ namespace trk2kml {
                         textBox_srcFile.Text = p;
                         // Drops the four-character ".trk" extension, for example "C:\a.trk"
                         // becomes "C:\a", and ".kml" is then appended.
-                        textBox_dstFile.Text = p.Remove(p.Length - ext.Length , 4);                       
+                        textBox_dstFile.Text = p.Remove(p.Length - ext.Length , ext.Length);                       
                         textBox_dstFile.Text = textBox_dstFile.Text + ".kml";
                     }
                     else if (ext.CompareTo(".wpt") == 0) {
@@ -224,7 +224,7 @@ namespace trk2kml {
             int len = str.Length;
             for (int i = 0; i < len; ++i) {
                 // Any character outside 7-bit ASCII counts, not just full-width ones.
-                if (((int)(str[i])) >= 0x0080) {
+                if (str[i] >= 0x0080) {
                     textBox_status.Text = rm.GetString("String7");
                     return -1;
                 }
@@ -236,10 +236,10 @@ namespace trk2kml {
         private void radioButton_kml_CheckedChanged(object sender, EventArgs e) {
             // Needs more than four characters, enough for a name plus a dot and three letters.
             if (textBox_dstFile.Text.Length > 4) {
-                string ext = textBox_dstFile.Text;
+                string path = textBox_dstFile.Text;
                 // Removes whatever extension Path.GetExtension finds, dot included. A name without
                 // an extension just gets ".kml" appended.
-                string tmp = ext.Remove(ext.Length - Path.GetExtension(ext).Length, Path.GetExtension(ext).Length);
+                string tmp = path.Remove(path.Length - Path.GetExtension(path).Length, Path.GetExtension(path).Length);
                 tmp = tmp + ".kml";
                 textBox_dstFile.Text = tmp;
             }
@@ -247,8 +247,8 @@ namespace trk2kml {
 
         private void radioButton_kmz_CheckedChanged(object sender, EventArgs e) {
             if (textBox_dstFile.Text.Length > 4) {
-                string ext = textBox_dstFile.Text;
-                string tmp = ext.Remove(ext.Length - Path.GetExtension(ext).Length, Path.GetExtension(ext).Length);
+                string path = textBox_dstFile.Text;
+                string tmp = path.Remove(path.Length - Path.GetExtension(path).Length, Path.GetExtension(path).Length);
                 tmp = tmp + ".kmz";
                 textBox_dstFile.Text = tmp;
             }
